@@ -14,7 +14,7 @@ public class DifficultyManager : MonoBehaviour
 	// Start is called before the first frame update
 	void Start()
 	{
-		// Night must be 1 to 4; otherwise the help-text index or the exception below fails.
+		// Night must be 1 to 4; otherwise the exception below fails.
 		SetDifficulty(PlayerPrefs.GetInt("night"));
 	}
 
@@ -41,10 +41,6 @@ public class DifficultyManager : MonoBehaviour
 
 	void SetDifficulty(int night)
 	{
-
-		// Help texts are indexed from zero, so night 1 uses element 0.
-		nightHelpTexts[night - 1].SetActive(true);
-
 		// Each night disables the creatures not yet active; night 4 keeps everything.
 		if (night == 1)
 		{
@@ -75,5 +71,8 @@ public class DifficultyManager : MonoBehaviour
 		{
 			throw new System.Exception("Unknown night.");
 		}
+
+		// Help texts are indexed from zero, so night 1 uses element 0.
+		nightHelpTexts[night - 1].SetActive(true);
 	}
 }

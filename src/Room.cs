@@ -1,0 +1,14 @@
+public enum Room
+{
+	Foyer,
+	Den,
+	Entryway,
+	LivingRoom,
+	Dining,
+	Kitchen,
+	UpstairsHall,
+	DWRoom,
+	ArthurRoom,
+	Bathroom,
+	ParentsRoom
+}

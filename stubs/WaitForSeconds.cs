@@ -1,0 +1,13 @@
+// Stand-in for Unity's WaitForSeconds: what a coroutine yields to pause that long.
+namespace UnityEngine
+{
+	public class WaitForSeconds
+	{
+		internal readonly float seconds;
+
+		public WaitForSeconds(float seconds)
+		{
+			this.seconds = seconds;
+		}
+	}
+}
