@@ -38,13 +38,10 @@ public static class Program
 					GoTo(words[1]);
 					break;
 				case "click":
-					EngineStandIn.PressMouseButton();
-					Wait(frame);
+					Click();
 					break;
 				case "press" when words.Length == 2 && Enum.TryParse(words[1], out KeyCode key):
-					EngineStandIn.HoldKey(key);
-					Wait(frame);
-					EngineStandIn.ReleaseKey(key);
+					Press(key);
 					break;
 				case "hold" when words.Length == 3 && Enum.TryParse(words[1], out KeyCode key) && float.TryParse(words[2], out float seconds):
 					EngineStandIn.HoldKey(key);
@@ -88,6 +85,25 @@ public static class Program
 		{
 			EngineStandIn.RunFrame(frame);
 		}
+	}
+
+	/// <summary>
+	/// The left mouse button, for one frame.
+	/// </summary>
+	public static void Click()
+	{
+		EngineStandIn.PressMouseButton();
+		Wait(frame);
+	}
+
+	/// <summary>
+	/// One press of a key, for one frame.
+	/// </summary>
+	public static void Press(KeyCode key)
+	{
+		EngineStandIn.HoldKey(key);
+		Wait(frame);
+		EngineStandIn.ReleaseKey(key);
 	}
 
 	/// <summary>

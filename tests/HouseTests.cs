@@ -56,13 +56,13 @@ public class HouseTests
 		PlayerStateManager player = Play.Find<PlayerStateManager>("Player");
 		DoorClickerComponent clicker = player.GetComponent<DoorClickerComponent>();
 		Program.GoTo("DenEntrywayDoor");
-		Assert.Contains("Room Transition Error.", Play.Printed(Play.Click));
+		Assert.Contains("Room Transition Error.", Play.Printed(Program.Click));
 		Assert.Null(player.nextRoom);
 
 		Program.GoTo("FoyerDenDoor");
 		Assert.True(clicker.clickableIndicator.activeSelf);
 		Vector3 start = player.transform.position;
-		Play.Click();
+		Program.Click();
 		Assert.Equal(Room.Den, player.nextRoom);
 		Program.Wait(1.1f);
 		Assert.Equal(Room.Den, player.room);
@@ -81,13 +81,13 @@ public class HouseTests
 		Play.House(1);
 		PlayerStateManager player = Play.Find<PlayerStateManager>("Player");
 		Program.GoTo("StairsTransitionUp");
-		Play.Click();
+		Program.Click();
 		Program.Wait(2.1f);
 		Assert.Equal(Room.UpstairsHall, player.room);
 		Assert.Equal(GameObject.Find("StairsTop").transform.position, player.transform.position);
 
 		Program.GoTo("StairsTransitionDown");
-		Play.Click();
+		Program.Click();
 		Program.Wait(2.1f);
 		Assert.Equal(Room.Foyer, player.room);
 	}
@@ -99,7 +99,7 @@ public class HouseTests
 		Creature("Arthur", Room.Den, 100);
 		ArthurDeathAnimator death = Play.Find<ArthurDeathAnimator>("Player");
 		Program.GoTo("FoyerDenDoor");
-		Play.Click();
+		Program.Click();
 		Program.Wait(1.1f);
 		Assert.True(death.arthurDeathScreen.activeSelf);
 		Assert.Equal(new[] { "arthurHey" }, EngineStandIn.soundsPlayed);
@@ -114,7 +114,7 @@ public class HouseTests
 		Creature("David", Room.UpstairsHall, 100);
 		DavidDeathAnimator death = Play.Find<DavidDeathAnimator>("Player");
 		Program.GoTo("StairsTransitionUp");
-		Play.Click();
+		Program.Click();
 		Program.Wait(2.1f);
 		Assert.True(death.deathScreen.activeSelf);
 		Assert.False(death.GetComponent<FirstPersonController>().enabled);
@@ -157,13 +157,13 @@ public class HouseTests
 		couch.hasWoogle = true;
 		Play.Find<SearchableComponent>("Bed").hasWoogle = false;
 		Program.GoTo("Couch");
-		Play.Click();
+		Program.Click();
 		Program.Wait(2.1f);
 		Assert.True(couch.IsSearched());
 		Assert.Equal(1, player.woogles);
 		Assert.True(clicker.enabled);
 		Program.GoTo("Bed");
-		Play.Click();
+		Program.Click();
 		Program.Wait(2.1f);
 		Assert.Equal(1, player.woogles);
 
@@ -178,14 +178,14 @@ public class HouseTests
 		Text warning = Play.Find<Text>("LeaveWarning");
 		Program.GoTo("FrontDoor");
 		Assert.False(warning.enabled);
-		Play.Click();
+		Program.Click();
 		Assert.True(warning.enabled);
 		Program.Wait(3.1f);
 		Assert.False(warning.enabled);
 		Assert.Null(EngineStandIn.scene);
 
 		Play.Find<PlayerStateManager>("Player").woogles = 3;
-		Play.Click();
+		Program.Click();
 		Assert.Equal("LevelEnd", EngineStandIn.scene);
 	}
 }

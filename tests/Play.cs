@@ -33,12 +33,6 @@ public static class Play
 		return GameObject.Find(name).GetComponent<T>();
 	}
 
-	public static void Click()
-	{
-		EngineStandIn.PressMouseButton();
-		Program.Wait(0);
-	}
-
 	public static string Printed(Action action)
 	{
 		TextWriter console = Console.Out;

@@ -9,13 +9,6 @@ public class ScannerTests
 		return GameObject.Find(panel).GetComponent<PanelComponent>().states.Single(s => s.Value.gameObject.activeSelf).Key;
 	}
 
-	static void Press(KeyCode key)
-	{
-		EngineStandIn.HoldKey(key);
-		Program.Wait(0);
-		EngineStandIn.ReleaseKey(key);
-	}
-
 	[Fact]
 	public void ScannerShowsThePlayerOverArthurAndDavidAsArthurUntilTheBatteryRunsOut()
 	{
@@ -28,23 +21,23 @@ public class ScannerTests
 		Assert.False(detector.detectorUI.activeSelf);
 		Assert.True(detector.spacePrompt.activeSelf);
 
-		Press(KeyCode.Space);
+		Program.Press(KeyCode.Space);
 		Assert.Equal("player", State("FoyerPanel"));
 		Assert.Equal("arthur", State("KitchenPanel"));
 		Assert.Equal("empty", State("DenPanel"));
 		Program.Wait(0.97f);
 		Assert.Equal(100, detector.progressBar.GetComponent<RectTransform>().offsetMax.x, 0);
 
-		Press(KeyCode.Tab);
+		Program.Press(KeyCode.Tab);
 		Assert.False(detector.firstFloor.activeSelf);
 		Assert.True(detector.secondFloor.activeSelf);
-		Press(KeyCode.Space);
+		Program.Press(KeyCode.Space);
 		Assert.False(detector.detectorUI.activeSelf);
-		Press(KeyCode.Space);
+		Program.Press(KeyCode.Space);
 
 		Program.Wait(1.1f);
 		Assert.True(detector.noBattery.activeSelf);
-		Press(KeyCode.Space);
+		Program.Press(KeyCode.Space);
 		Assert.False(detector.detectorUI.activeSelf);
 		Assert.Equal(new[] { "powerOn", "switchFloor", "powerOff", "powerOn", "powerOff", "error" }, EngineStandIn.soundsPlayed);
 	}
